@@ -158,7 +158,7 @@ partial class MainForm {
         // 
         // textColumn
         // 
-        this.textColumn.DataPropertyName = "Text";
+        this.textColumn.DataPropertyName = "Word";
         this.textColumn.HeaderText = "Text";
         this.textColumn.Name = "id";
         this.textColumn.ReadOnly = true;

@@ -75,8 +75,6 @@ Polyglot
                         m_phrase.ModificationDate.ToShortDateString() + ">";
                 }
 
-                // The time marker reuses the same "Дата" label as the date marker; both show
-                // ModificationDate.
                 if (ShowTimeAttr)
                 {
                     if (_attr_tags.Length != 0)
@@ -85,7 +83,7 @@ Polyglot
                     }
 
                     _attr_tags = 
-                        _attr_tags + "<Дата: " +
+                        _attr_tags + "<Время: " +
                         m_phrase.ModificationDate.ToShortTimeString() + ">";
                 }
 

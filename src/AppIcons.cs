@@ -1,0 +1,13 @@
+using System.Drawing;
+
+/// <summary>
+/// The window icon. No icon file exists for this program, so the system's application icon is a
+/// blank placeholder for it.
+/// </summary>
+internal static class AppIcons
+{
+    public static Icon ou()
+    {
+        return SystemIcons.Application;
+    }
+}

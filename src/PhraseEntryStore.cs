@@ -1,0 +1,17 @@
+/// <summary>
+/// The shared list of rows now shown in the result grid.
+/// </summary>
+internal static class PhraseEntryStore
+{
+    private static EntryList<Polyglot.PhraseEntry> entries = new EntryList<Polyglot.PhraseEntry>();
+
+    public static EntryList<Polyglot.PhraseEntry> bd()
+    {
+        return entries;
+    }
+
+    public static void bd(EntryList<Polyglot.PhraseEntry> list)
+    {
+        entries = list;
+    }
+}

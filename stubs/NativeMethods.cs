@@ -1,0 +1,30 @@
+// Stand-in for user32's SetWindowPos, which does not exist under Mono (see the summary below).
+using System;
+using System.Windows.Forms;
+
+/// <summary>
+/// Stand-in for the user32 SetWindowPos call, which does not exist under Mono: it does the same to
+/// the window in managed code. Only what the program calls is here: HWND_TOP with SWP_NOSIZE and
+/// SWP_NOMOVE, which brings the window to the front without moving or sizing it.
+/// </summary>
+internal static class NativeMethods
+{
+    /// <summary>
+    /// HWND_TOP.
+    /// </summary>
+    public static readonly IntPtr lj = IntPtr.Zero;
+
+    /// <summary>
+    /// SetWindowPos(hWnd, hWndInsertAfter, X, Y, cx, cy, uFlags).
+    /// </summary>
+    public static bool ln(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint flags)
+    {
+        Control window = Control.FromHandle(hWnd);
+        if (window == null)
+        {
+            return false;
+        }
+        window.BringToFront();
+        return true;
+    }
+}

@@ -1,0 +1,42 @@
+using System.Drawing;
+using Polyglot;
+
+/// <summary>
+/// Test data: a fresh Config.Instance with three phrases and two tags.
+/// </summary>
+internal static class TestPhrases
+{
+    public static Phrase Make(string word, string translation, bool print, bool learn, params string[] tags)
+    {
+        Phrase phrase = new Phrase();
+        phrase.Word = word;
+        phrase.Translation = translation;
+        phrase.Print = print;
+        phrase.Learn = learn;
+        phrase.Tags.AddRange(tags);
+        return phrase;
+    }
+
+    public static Bitmap Picture(Color color)
+    {
+        Bitmap picture = new Bitmap(6, 4);
+        picture.SetPixel(2, 1, color);
+        return picture;
+    }
+
+    /// <summary>
+    /// das Haus (printout, learn list, noun, a picture), der Baum (noun), die Katze (untranslated,
+    /// printout, animal).
+    /// </summary>
+    public static Config Fill()
+    {
+        Config.Instance = new Config();
+        Config.Instance.Tags.AddRange(new string[] { "noun", "animal" });
+        Phrase house = Make("das Haus", "the house", true, true, "noun");
+        house.Transcription1 = Picture(Color.Red);
+        Config.Instance.Phrases.Add(house);
+        Config.Instance.Phrases.Add(Make("der Baum", "the tree", false, false, "noun"));
+        Config.Instance.Phrases.Add(Make("die Katze", "", true, false, "animal"));
+        return Config.Instance;
+    }
+}

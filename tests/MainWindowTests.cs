@@ -14,6 +14,7 @@ public class MainWindowTests : IDisposable
     private readonly MainForm form = new MainForm();
     private readonly DataGridView grid;
     private readonly TextBox search;
+    private readonly Func<string> strayDialog = Ui.CloseStrayDialogs();
 
     public MainWindowTests()
     {
@@ -31,6 +32,7 @@ public class MainWindowTests : IDisposable
         Ui.Pump(delegate { return true; });
         form.Close();
         form.Dispose();
+        Assert.Null(strayDialog());
     }
 
     private string[] Rows()
@@ -49,12 +51,18 @@ public class MainWindowTests : IDisposable
     }
 
     /// <summary>
-    /// Right-clicks the row and clicks the menu item at the index, answering a dialog it opens.
+    /// Presses the mouse button on the row, as the grid reports it to the handlers.
     /// </summary>
-    private void ClickRowMenu(int row, int item)
+    private void ClickRow(int row, MouseButtons button)
     {
         var cell = grid.GetCellDisplayRectangle(0, row, false);
-        Ui.Raise(form, "resultDataGridView_MouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
+        Ui.Raise(form, "resultDataGridView_CellMouseDown", new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(button, 1, 5, 5, 0)));
+        Ui.Raise(form, "resultDataGridView_MouseDown", new MouseEventArgs(button, 1, cell.X + 5, cell.Y + 5, 0));
+    }
+
+    private void ClickRowMenu(int row, int item)
+    {
+        ClickRow(row, MouseButtons.Right);
         Ui.Field<ContextMenuStrip>(form, "phraseContextMenuStrip").Items[item].PerformClick();
     }
 
@@ -90,10 +98,11 @@ public class MainWindowTests : IDisposable
     [Fact]
     public void FilterButtonsAndTheTagComboPickTheRowsAndTheTagCount()
     {
-        Ui.Field<RadioButton>(form, "selectAllUntranslatedRadioButton").Checked = true;
-        ShowsRows("die Katze");
+        ClickRow(2, MouseButtons.Left);
         Ui.Field<RadioButton>(form, "selectAllForPrintoutRadioButton").Checked = true;
         ShowsRows("das Haus", "die Katze");
+        Ui.Field<RadioButton>(form, "selectAllUntranslatedRadioButton").Checked = true;
+        ShowsRows("die Katze");
         Ui.Field<RadioButton>(form, "selectAllFromLearnListRadioButton").Checked = true;
         ShowsRows("das Haus");
         Ui.Field<RadioButton>(form, "selectAllByTagRadioButton").Checked = true;

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,6 +76,30 @@ internal static class Ui
         };
         timer.Start();
         return delegate { return seen; };
+    }
+
+    /// <summary>
+    /// Closes a modal dialog that is still open a second later, so that a run never waits on a
+    /// dialog no test answered; returns the type name of the last one it closed.
+    /// </summary>
+    public static Func<string> CloseStrayDialogs()
+    {
+        string stray = null;
+        Form open = null;
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 1000;
+        timer.Tick += delegate
+        {
+            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible);
+            if (modal != null && modal == open)
+            {
+                stray = modal.GetType().Name;
+                modal.DialogResult = DialogResult.Cancel;
+            }
+            open = modal;
+        };
+        timer.Start();
+        return delegate { return stray; };
     }
 
     public static Func<string> Answer(DialogResult answer)

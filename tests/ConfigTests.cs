@@ -26,9 +26,16 @@ public class ConfigTests
     public void DataFileKeepsPhrasesTagsAndPicturesAcrossARestart()
     {
         Config saved = TestPhrases.Fill();
-        Config.Save();
-        Config.Instance = new Config();
-        Config.Load();
+        try
+        {
+            Config.Save();
+            Config.Instance = new Config();
+            Config.Load();
+        }
+        finally
+        {
+            TestPhrases.DeleteDataFile();
+        }
         Assert.NotSame(saved, Config.Instance);
         AssertSameAsFilled(Config.Instance);
         Assert.Equal(saved.Phrases[1].UUID, Config.Instance.Phrases[1].UUID);

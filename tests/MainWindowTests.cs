@@ -32,6 +32,7 @@ public class MainWindowTests : IDisposable
         Ui.Pump(delegate { return true; });
         form.Close();
         form.Dispose();
+        TestPhrases.DeleteDataFile();
         Assert.Null(strayDialog());
     }
 

@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
 using Polyglot;
 
 /// <summary>
@@ -6,6 +8,14 @@ using Polyglot;
 /// </summary>
 internal static class TestPhrases
 {
+    /// <summary>
+    /// Removes the data file that Config.Save writes beside the running program, here the test host.
+    /// </summary>
+    public static void DeleteDataFile()
+    {
+        File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AccelerationatorVistaConfig.dat"));
+    }
+
     public static Phrase Make(string word, string translation, bool print, bool learn, params string[] tags)
     {
         Phrase phrase = new Phrase();

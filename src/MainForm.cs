@@ -377,12 +377,12 @@ public sealed partial class MainForm : Form
                         }
                     }
                 }
-                // The filtered list replaces the stored one before the binding source is pointed
-                // at it, so the bulk print and learn buttons afterwards act on exactly the rows
-                // now shown.
                 // Back to the first row before the swap: Mono's grid moves to the old position in
                 // the new list, which throws when the new list is shorter.
                 phraseEntryBindingSource.Position = 0;
+                // The filtered list replaces the stored one before the binding source is pointed
+                // at it, so the bulk print and learn buttons afterwards act on exactly the rows
+                // now shown.
                 PhraseEntryStore.bd(entries);
                 phraseEntryBindingSource.DataSource = PhraseEntryStore.bd();
                 this.Cursor = previousCursor;

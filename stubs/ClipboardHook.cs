@@ -1,13 +1,10 @@
-// Stand-in for WindowsHookLib's clipboard hook, a Windows-only library (see the summary below).
+// Stand-in for WindowsHookLib, a Windows-only clipboard hook library that no package registry
+// serves. Instead of a system hook it watches the clipboard's text with a WinForms timer and raises
+// ClipboardChanged when that text changes, so text copied in another program reaches the window
+// that installed the hook.
 using System;
 using System.Windows.Forms;
 
-/// <summary>
-/// Stand-in for WindowsHookLib, a Windows-only clipboard hook library that no package registry
-/// serves. Instead of a system hook it watches the clipboard's text with a WinForms timer and
-/// raises ClipboardChanged when that text changes, so text copied in another program reaches the
-/// window that installed the hook.
-/// </summary>
 namespace WindowsHookLib
 {
     public class ClipboardEventArgs : EventArgs

@@ -1,12 +1,9 @@
-// Stand-in for user32's SetWindowPos, which does not exist under Mono (see the summary below).
+// Stand-in for the user32 SetWindowPos call, which does not exist under Mono: it does the same to
+// the window in managed code. Only what the program calls is here: HWND_TOP with SWP_NOSIZE and
+// SWP_NOMOVE, which brings the window to the front without moving or sizing it.
 using System;
 using System.Windows.Forms;
 
-/// <summary>
-/// Stand-in for the user32 SetWindowPos call, which does not exist under Mono: it does the same to
-/// the window in managed code. Only what the program calls is here: HWND_TOP with SWP_NOSIZE and
-/// SWP_NOMOVE, which brings the window to the front without moving or sizing it.
-/// </summary>
 internal static class NativeMethods
 {
     /// <summary>

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 
 #pragma warning disable 1591
 
@@ -45,62 +46,67 @@ Polyglot
             // A missing file leaves Instance as the empty Config created at type initialisation.
             if (File.Exists(_path))
             {
-                // Any read or deserialisation failure is swallowed and Instance keeps its previous
-                // value, so a corrupt file starts the program with an empty collection.
-                try
+                // A read or deserialisation failure reaches the caller and Instance keeps its
+                // previous value, so the program does not go on to save over an unreadable file.
+                using 
+                (FileStream _fs = 
+                    File.Open(_path, FileMode.Open, FileAccess.Read))
                 {
-                    using 
-                    (FileStream _fs = 
-                        File.Open(_path, FileMode.Open))
-                    {
-                        _fs.Seek(0, SeekOrigin.Begin);
+                    _fs.Seek(0, SeekOrigin.Begin);
 
-                        BinaryFormatter _bf =
-                            new BinaryFormatter();
+                    BinaryFormatter _bf =
+                        new BinaryFormatter();
 
-                        // Replaces the shared instance wholesale; references taken to the old
-                        // Instance or its lists before Load no longer see the stored data.
-                        Instance
-                            = (Config)_bf.Deserialize(_fs);
-                    }
-                }
-                catch
-                {
+                    // Replaces the shared instance wholesale; references taken to the old
+                    // Instance or its lists before Load no longer see the stored data.
+                    Instance
+                        = (Config)_bf.Deserialize(_fs);
                 }
             }
         }
 
         /// <summary>
-        /// FileMode.Create truncates the file before serialising, so a failure part-way leaves a
-        /// damaged file that Load will then silently ignore.
+        /// Serialises into a temporary file that replaces the data file only once it is complete,
+        /// so a failure part-way leaves the previous file whole; the failure is shown to the user.
         /// </summary>
         public static void Save()
         {
             string _path =
                 Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ConfigFilePath);
+            string _temp = _path + ".tmp";
 
             try
             {
                 using
                 (FileStream _fs =
-                    File.Open(_path, FileMode.Create))
+                    File.Open(_temp, FileMode.Create))
                 {
                     BinaryFormatter _bf =
                         new BinaryFormatter();
 
                     _bf.Serialize(_fs, Instance);
                 }
+
+                if (File.Exists(_path))
+                {
+                    File.Replace(_temp, _path, null);
+                }
+                else
+                {
+                    File.Move(_temp, _path);
+                }
             }
-            catch
+            catch (Exception _ex)
             {
+                MessageBox.Show(_ex.Message, AppInfo.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
         public static void ImportXml(string XmlPath)
         {
-            // The current collection is discarded before parsing; if the XML is malformed or any
-            // entry fails, Instance is left holding only the entries read so far.
-            Instance = new Config();
+            // The file is read into a new collection that replaces Instance only once every entry
+            // has been read; a malformed file or entry leaves the current collection as it was.
+            Config _imported = new Config();
 
             XmlDocument _dom = new XmlDocument();
             // With no resolver, DTDs and external entities in the imported file are not fetched.
@@ -120,7 +126,7 @@ Polyglot
                 // per-phrase tags below are neither trimmed nor filtered.
                 if (_tag.Length != 0)
                 {
-                    Instance.Tags.Add
+                    _imported.Tags.Add
                         (_tag);
                 }
             }
@@ -166,11 +172,15 @@ Polyglot
                 _phrase.UUID = new Guid
                     (_utf_phrase.GetAttribute("UUID"));
 
-                // Parsed with the current culture, matching ExportXml's culture-dependent
-                // ToString, so files only round-trip between machines with compatible date
-                // formats.
-                _phrase.ModificationDate = DateTime.Parse
-                    (_utf_phrase.GetAttribute("ModificationDate"));
+                // ExportXml writes the culture-independent round-trip format; files written
+                // before that hold the current culture's format and are parsed with it.
+                string _date = _utf_phrase.GetAttribute("ModificationDate");
+                DateTime _modified;
+                if (!DateTime.TryParseExact(_date, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out _modified))
+                {
+                    _modified = DateTime.Parse(_date);
+                }
+                _phrase.ModificationDate = _modified;
 
                 // Only the exact lowercase "true" counts; anything else, including a missing
                 // attribute, means false.
@@ -280,8 +290,10 @@ Polyglot
                     }
                 }
 
-                Instance.Phrases.Add(_phrase);
+                _imported.Phrases.Add(_phrase);
             }
+
+            Instance = _imported;
         }
 
         /// <summary>
@@ -294,158 +306,157 @@ Polyglot
                 new XmlWriterSettings();
             _settings.Indent = true;
 
-            // The writer is not in a using block; an exception part-way leaves the file open and
-            // half-written.
-            XmlWriter _dom = XmlWriter.Create
-                (XmlPath, _settings);
-
-            _dom.WriteStartDocument();
-
-            _dom.WriteStartElement("Polyglot", "");
-
-            _dom.WriteStartAttribute("Version");
-            _dom.WriteString("3.2.0.0");
-            _dom.WriteEndAttribute();
-
-            _dom.WriteStartElement("Tags");
-
-            foreach (string _tag 
-                     in Instance.Tags)
+            // The using block closes the file even when an exception stops the export part-way.
+            using (XmlWriter _dom = XmlWriter.Create
+                (XmlPath, _settings))
             {
-                _dom.WriteStartElement("Tag");
-                _dom.WriteCData(_tag);
-                _dom.WriteEndElement();
-            }
+                _dom.WriteStartDocument();
 
-            _dom.WriteEndElement(); // Tags
+                _dom.WriteStartElement("Polyglot", "");
 
-            _dom.WriteStartElement("Phrases");
-            {
-                // Counter is incremented but never read.
-                int _i = 0;
-                foreach (Phrase _phrase 
-                    in Instance.Phrases)
+                _dom.WriteStartAttribute("Version");
+                _dom.WriteString("3.2.0.0");
+                _dom.WriteEndAttribute();
+
+                _dom.WriteStartElement("Tags");
+
+                foreach (string _tag 
+                         in Instance.Tags)
                 {
-                    _i++;
+                    _dom.WriteStartElement("Tag");
+                    _dom.WriteCData(_tag);
+                    _dom.WriteEndElement();
+                }
 
-                    _dom.WriteStartElement("Phrase");
+                _dom.WriteEndElement(); // Tags
 
-                    _dom.WriteStartAttribute("UUID");
-                    _dom.WriteString(_phrase.UUID.ToString());
-                    _dom.WriteEndAttribute();
+                _dom.WriteStartElement("Phrases");
+                {
+                    // Counter is incremented but never read.
+                    int _i = 0;
+                    foreach (Phrase _phrase 
+                        in Instance.Phrases)
+                    {
+                        _i++;
 
-                    _dom.WriteStartAttribute("ModificationDate");
-                    // Written with the current culture's default format; see the matching
-                    // DateTime.Parse in ImportXml.
-                    _dom.WriteString(_phrase.ModificationDate.ToString());
-                    _dom.WriteEndAttribute();
+                        _dom.WriteStartElement("Phrase");
 
-                    _dom.WriteStartAttribute("Print");
-                    _dom.WriteString
-                        (_phrase.Print 
-                            ? "true" 
-                            : "false");
-                    _dom.WriteEndAttribute();
+                        _dom.WriteStartAttribute("UUID");
+                        _dom.WriteString(_phrase.UUID.ToString());
+                        _dom.WriteEndAttribute();
 
-                    _dom.WriteStartAttribute("Learn");
-                    _dom.WriteString
-                        (_phrase.Learn 
-                            ? "true" 
-                            : "false");
-                    _dom.WriteEndAttribute();
+                        _dom.WriteStartAttribute("ModificationDate");
+                        // Written in the round-trip format, the same on every machine; see ImportXml.
+                        _dom.WriteString(_phrase.ModificationDate.ToString("o", CultureInfo.InvariantCulture));
+                        _dom.WriteEndAttribute();
+
+                        _dom.WriteStartAttribute("Print");
+                        _dom.WriteString
+                            (_phrase.Print 
+                                ? "true" 
+                                : "false");
+                        _dom.WriteEndAttribute();
+
+                        _dom.WriteStartAttribute("Learn");
+                        _dom.WriteString
+                            (_phrase.Learn 
+                                ? "true" 
+                                : "false");
+                        _dom.WriteEndAttribute();
                     
-                    _dom.WriteStartElement("Word");
-                    _dom.WriteCData(_phrase.Word);
-                    _dom.WriteEndElement();
+                        _dom.WriteStartElement("Word");
+                        _dom.WriteCData(_phrase.Word);
+                        _dom.WriteEndElement();
 
-                    if (_phrase.Transcription1 != null)
-                    {
-                        _dom.WriteStartElement("Transcription1");
+                        if (_phrase.Transcription1 != null)
+                        {
+                            _dom.WriteStartElement("Transcription1");
                         
-                        using (MemoryStream _ms =
-                            new MemoryStream())
-                        {
-                            // Pictures are always re-encoded as PNG, whatever format they were
-                            // loaded from.
-                            _phrase.Transcription1.Save
-                                (_ms, ImageFormat.Png);
+                            using (MemoryStream _ms =
+                                new MemoryStream())
+                            {
+                                // Pictures are always re-encoded as PNG, whatever format they were
+                                // loaded from.
+                                _phrase.Transcription1.Save
+                                    (_ms, ImageFormat.Png);
 
-                            byte[] _data =
-                                _ms.ToArray();
+                                byte[] _data =
+                                    _ms.ToArray();
 
-                            _dom.WriteBase64
-                                (_data, 0, _data.Length);
-                        }
+                                _dom.WriteBase64
+                                    (_data, 0, _data.Length);
+                            }
 
-                        _dom.WriteEndElement();
-                    }
-
-                    if (_phrase.Transcription2 != null)
-                    {
-                        _dom.WriteStartElement("Transcription2");
-
-                        using (MemoryStream _ms =
-                            new MemoryStream())
-                        {
-                            _phrase.Transcription2.Save
-                                (_ms, ImageFormat.Png);
-
-                            byte[] _data =
-                                _ms.ToArray();
-
-                            _dom.WriteBase64
-                                (_data, 0, _data.Length);
-                        }
-
-                        _dom.WriteEndElement();
-                    }
-
-                    if (_phrase.Transcription3 != null)
-                    {
-                        _dom.WriteStartElement("Transcription3");
-
-                        using (MemoryStream _ms =
-                            new MemoryStream())
-                        {
-                            _phrase.Transcription3.Save
-                                (_ms, ImageFormat.Png);
-
-                            byte[] _data =
-                                _ms.ToArray();
-
-                            _dom.WriteBase64
-                                (_data, 0, _data.Length);
-                        }
-
-                        _dom.WriteEndElement();
-                    }
-
-                    // Translation is always written, even when empty, while transcriptions are
-                    // omitted when null.
-                    _dom.WriteStartElement("Translation");
-                    _dom.WriteCData(_phrase.Translation);
-                    _dom.WriteEndElement();
-
-                    _dom.WriteStartElement("Tags");
-                    {
-                        foreach (string _tag 
-                            in _phrase.Tags)
-                        {
-                            _dom.WriteStartElement("Tag");
-                            _dom.WriteCData(_tag);
                             _dom.WriteEndElement();
                         }
+
+                        if (_phrase.Transcription2 != null)
+                        {
+                            _dom.WriteStartElement("Transcription2");
+
+                            using (MemoryStream _ms =
+                                new MemoryStream())
+                            {
+                                _phrase.Transcription2.Save
+                                    (_ms, ImageFormat.Png);
+
+                                byte[] _data =
+                                    _ms.ToArray();
+
+                                _dom.WriteBase64
+                                    (_data, 0, _data.Length);
+                            }
+
+                            _dom.WriteEndElement();
+                        }
+
+                        if (_phrase.Transcription3 != null)
+                        {
+                            _dom.WriteStartElement("Transcription3");
+
+                            using (MemoryStream _ms =
+                                new MemoryStream())
+                            {
+                                _phrase.Transcription3.Save
+                                    (_ms, ImageFormat.Png);
+
+                                byte[] _data =
+                                    _ms.ToArray();
+
+                                _dom.WriteBase64
+                                    (_data, 0, _data.Length);
+                            }
+
+                            _dom.WriteEndElement();
+                        }
+
+                        // Translation is always written, even when empty, while transcriptions are
+                        // omitted when null.
+                        _dom.WriteStartElement("Translation");
+                        _dom.WriteCData(_phrase.Translation);
+                        _dom.WriteEndElement();
+
+                        _dom.WriteStartElement("Tags");
+                        {
+                            foreach (string _tag 
+                                in _phrase.Tags)
+                            {
+                                _dom.WriteStartElement("Tag");
+                                _dom.WriteCData(_tag);
+                                _dom.WriteEndElement();
+                            }
+                        }
+                        _dom.WriteEndElement(); // Tags.
+
+                        _dom.WriteEndElement(); // Phrase.
                     }
-                    _dom.WriteEndElement(); // Tags.
-
-                    _dom.WriteEndElement(); // Phrase.
                 }
-            }
-            _dom.WriteEndElement(); // Phrases.
+                _dom.WriteEndElement(); // Phrases.
 
-            _dom.WriteEndDocument();
-            _dom.Flush();
-            _dom.Close();
+                _dom.WriteEndDocument();
+                _dom.Flush();
+                _dom.Close();
+            }
         }
     }
 }

@@ -180,11 +180,13 @@ public sealed class ExportForm : Form
                 // The result dialog opens one fixed file name inside the folder; if showing it
                 // throws, the message names the folder so the user can open the files by hand.
                 string filename = Path.Combine(folder, StringLookup.fo(-1539333014));
-                ResultDialog dialog = new ResultDialog();
-                // The file name is passed through a static member, so it must be set before
-                // ShowDialog and is shared by every ResultDialog instance.
-                ResultDialog.eg = filename;
-                dialog.ShowDialog(this);
+                using (ResultDialog dialog = new ResultDialog())
+                {
+                    // The file name is passed through a static member, so it must be set before
+                    // ShowDialog and is shared by every ResultDialog instance.
+                    ResultDialog.eg = filename;
+                    dialog.ShowDialog(this);
+                }
             }
             catch (Exception)
             {

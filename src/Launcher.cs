@@ -67,8 +67,12 @@ internal static class Launcher
             {
                 Polyglot.Config.Load();
             }
-            catch
+            catch (Exception exception2)
             {
+                // A data file that cannot be read ends the start here, rather than running with no
+                // phrases and saving over it at exit.
+                MessageBox.Show(exception2.Message, AppInfo.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -96,16 +100,18 @@ internal static class Launcher
         try
         {
             Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine;
-            Microsoft.Win32.RegistryKey subKey = rk.OpenSubKey(RegistryKeyPath);
-            try
+            using (Microsoft.Win32.RegistryKey subKey = rk.OpenSubKey(RegistryKeyPath))
             {
-                // A missing key makes subKey null and a missing value makes GetValue null, so both
-                // land in the catch below as 1.
-                num = int.Parse(subKey.GetValue(StringLookup.Get(-1539328425)).ToString());
-            }
-            catch
-            {
-                num = 1;
+                try
+                {
+                    // A missing key makes subKey null and a missing value makes GetValue null, so
+                    // both land in the catch below as 1.
+                    num = int.Parse(subKey.GetValue(StringLookup.Get(-1539328425)).ToString());
+                }
+                catch
+                {
+                    num = 1;
+                }
             }
         }
         catch (Exception)
@@ -122,8 +128,10 @@ internal static class Launcher
             Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine;
             // Writing under LocalMachine usually needs administrator rights; any failure is
             // silently ignored, so callers cannot tell whether the value was saved.
-            Microsoft.Win32.RegistryKey subKey = rk.CreateSubKey(RegistryKeyPath);
-            subKey.SetValue(StringLookup.Get(-1539328425), value);
+            using (Microsoft.Win32.RegistryKey subKey = rk.CreateSubKey(RegistryKeyPath))
+            {
+                subKey.SetValue(StringLookup.Get(-1539328425), value);
+            }
         }
         catch (Exception)
         {

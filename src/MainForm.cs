@@ -146,6 +146,7 @@ public sealed partial class MainForm : Form
         if (DialogResult.OK == form.ShowDialog(this))
         {
             Polyglot.Config.Instance.Phrases.oo(form.au);
+            Polyglot.Config.Save();
         }
         RefreshResultsAsync();
         UpdateCounts();
@@ -705,6 +706,7 @@ public sealed partial class MainForm : Form
                 {
                     entry.Phrase.Learn = true;
                 }
+                Polyglot.Config.Save();
             }
             finally
             {
@@ -729,6 +731,7 @@ public sealed partial class MainForm : Form
                 {
                     phrase.Learn = false;
                 }
+                Polyglot.Config.Save();
             }
             finally
             {
@@ -753,6 +756,7 @@ public sealed partial class MainForm : Form
                 {
                     entry.Phrase.Print = true;
                 }
+                Polyglot.Config.Save();
             }
             finally
             {
@@ -776,6 +780,7 @@ public sealed partial class MainForm : Form
                 {
                     phrase.Print = false;
                 }
+                Polyglot.Config.Save();
             }
             finally
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Polyglot;
 using Xunit;
 
@@ -61,6 +62,42 @@ public class ConfigTests
         AssertSameAsFilled(Config.Instance);
         Assert.Equal(exported.Phrases[1].UUID, Config.Instance.Phrases[1].UUID);
         Assert.Equal(changed, Config.Instance.Phrases[1].ModificationDate);
+        try
+        {
+            File.WriteAllText(path, "<Polyglot><Tags><Tag>verb</Tag></Tags><Phrases><Phrase UUID=\"x\"><Word>gehen</Word></Phrase></Phrases></Polyglot>");
+            Assert.ThrowsAny<FormatException>(() => Config.ImportXml(path));
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+        AssertSameAsFilled(Config.Instance);
+    }
+
+    [Fact]
+    public void AnUnreadableDataFileIsNotLoadedAndAFailedSaveIsShown()
+    {
+        Config current = TestPhrases.Fill();
+        try
+        {
+            File.WriteAllText(TestPhrases.DataFile, "not a data file");
+            Assert.ThrowsAny<Exception>(() => Config.Load());
+            Assert.Same(current, Config.Instance);
+            TestPhrases.DeleteDataFile();
+            Directory.CreateDirectory(TestPhrases.DataFile);
+            Func<string> shown = Ui.Answer(DialogResult.OK);
+            Config.Save();
+            Assert.Equal("MessageBoxForm", shown());
+        }
+        finally
+        {
+            if (Directory.Exists(TestPhrases.DataFile))
+            {
+                Directory.Delete(TestPhrases.DataFile);
+            }
+            TestPhrases.DeleteDataFile();
+            File.Delete(TestPhrases.DataFile + ".tmp");
+        }
     }
 
     [Fact]

@@ -61,6 +61,11 @@ public class MainWindowTests : IDisposable
         Ui.Raise(form, "resultDataGridView_MouseDown", new MouseEventArgs(button, 1, cell.X + 5, cell.Y + 5, 0));
     }
 
+    private static bool[] Saved(Func<Phrase, bool> flag)
+    {
+        return TestPhrases.Saved().Phrases.Select(flag).ToArray();
+    }
+
     private void ClickRowMenu(int row, int item)
     {
         ClickRow(row, MouseButtons.Right);
@@ -162,20 +167,24 @@ public class MainWindowTests : IDisposable
         Ui.Answer(DialogResult.Yes);
         Ui.Field<Button>(form, "removeFromLearnListButton").PerformClick();
         Assert.All(config.Phrases, phrase => Assert.False(phrase.Learn));
+        Assert.Equal(new[] { false, false, false }, Saved(phrase => phrase.Learn));
         search.Text = "Baum";
         ShowsRows("der Baum");
         Ui.Answer(DialogResult.Yes);
         Ui.Field<Button>(form, "addToLearnListButton").PerformClick();
+        Assert.Equal(new[] { false, true, false }, Saved(phrase => phrase.Learn));
         Ui.Answer(DialogResult.Yes);
         Ui.Field<Button>(form, "addToPrintoutButton").PerformClick();
         Assert.Equal(new[] { false, true, false }, config.Phrases.Select(phrase => phrase.Learn));
         Assert.Equal(new[] { true, true, true }, config.Phrases.Select(phrase => phrase.Print));
+        Assert.Equal(new[] { true, true, true }, Saved(phrase => phrase.Print));
         Ui.Answer(DialogResult.No);
         Ui.Field<Button>(form, "removeFromPrintoutButton").PerformClick();
         Assert.All(config.Phrases, phrase => Assert.True(phrase.Print));
         Ui.Answer(DialogResult.Yes);
         Ui.Field<Button>(form, "removeFromPrintoutButton").PerformClick();
         Assert.All(config.Phrases, phrase => Assert.False(phrase.Print));
+        Assert.Equal(new[] { false, false, false }, Saved(phrase => phrase.Print));
         Ui.Pump(delegate { return Count("countForPrintoutLabel") == "0" && Count("countOnLearnListLabel") == "1"; });
     }
 
@@ -195,6 +204,7 @@ public class MainWindowTests : IDisposable
         });
         Ui.Field<Button>(form, "addPhraseButton").PerformClick();
         Assert.Equal("the dog", config.Phrases[3].Translation);
+        Assert.Equal("the dog", TestPhrases.Saved().Phrases[3].Translation);
         ShowsRows("der Hund");
         Assert.Equal("4", Count("countTotalLabel"));
     }

@@ -9,11 +9,31 @@ using Polyglot;
 internal static class TestPhrases
 {
     /// <summary>
-    /// Removes the data file that Config.Save writes beside the running program, here the test host.
+    /// The data file that Config.Save writes beside the running program, here the test host.
     /// </summary>
+    public static readonly string DataFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AccelerationatorVistaConfig.dat");
+
     public static void DeleteDataFile()
     {
-        File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AccelerationatorVistaConfig.dat"));
+        File.Delete(DataFile);
+    }
+
+    /// <summary>
+    /// The phrases and tags as the next start would load them from the data file.
+    /// </summary>
+    public static Config Saved()
+    {
+        Config current = Config.Instance;
+        Config.Instance = new Config();
+        try
+        {
+            Config.Load();
+            return Config.Instance;
+        }
+        finally
+        {
+            Config.Instance = current;
+        }
     }
 
     public static Phrase Make(string word, string translation, bool print, bool learn, params string[] tags)

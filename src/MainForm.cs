@@ -489,6 +489,7 @@ public sealed partial class MainForm : Form
     {
         TagManagerForm form = new TagManagerForm();
         form.ShowDialog(this);
+        Polyglot.Config.Save();
         LoadTags();
         UpdateCounts();
     }
@@ -814,6 +815,7 @@ public sealed partial class MainForm : Form
             LearnedPhrasesForm form = new LearnedPhrasesForm();
             form.dr(phrases);
             form.ShowDialog(this);
+            Polyglot.Config.Save();
             UpdateCounts();
             return;
         }

@@ -228,9 +228,23 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void StartLearningWithAnEmptyLearnListShowsAMessageInstead()
+    public void LearningSessionAndTagManagerSaveTheirChangesAndAnEmptyLearnListShowsAMessage()
     {
-        config.Phrases[0].Learn = false;
+        Ui.OnNextDialog(delegate (Form dialog)
+        {
+            Ui.Answer(DialogResult.OK);
+            Ui.Find<Button>(dialog, "learnedButton").PerformClick();
+        });
+        Ui.Field<Button>(form, "startLearningButton").PerformClick();
+        Assert.Equal(new[] { false, false, false }, Saved(phrase => phrase.Learn));
+        Ui.OnNextDialog(delegate (Form dialog)
+        {
+            Ui.Find<ListBox>(dialog, "tagsListBox").SelectedItem = "noun";
+            Ui.Find<Button>(dialog, "deleteTagButton").PerformClick();
+            dialog.Close();
+        });
+        Ui.Field<Button>(form, "manageTagsButton").PerformClick();
+        Assert.Equal(new[] { "animal" }, TestPhrases.Saved().Tags);
         Func<string> seen = Ui.Answer(DialogResult.OK);
         Ui.Field<Button>(form, "startLearningButton").PerformClick();
         Assert.Equal("MessageBoxForm", seen());

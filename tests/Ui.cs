@@ -52,8 +52,8 @@ internal static class Ui
     }
 
     /// <summary>
-    /// Hands the next modal dialog to act once it is open; act closes it. Returns the dialog's
-    /// type name, filled in when it has been seen.
+    /// Hands the next modal dialog, the topmost, to act once it is open; act closes it. Returns the
+    /// dialog's type name, filled in when it has been seen.
     /// </summary>
     public static Func<string> OnNextDialog(Action<Form> act)
     {
@@ -62,16 +62,13 @@ internal static class Ui
         timer.Interval = 50;
         timer.Tick += delegate
         {
-            foreach (Form form in Application.OpenForms)
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal && open.Visible);
+            if (form != null)
             {
-                if (form.Modal && form.Visible)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    seen = form.GetType().Name;
-                    act(form);
-                    return;
-                }
+                timer.Stop();
+                timer.Dispose();
+                seen = form.GetType().Name;
+                act(form);
             }
         };
         timer.Start();

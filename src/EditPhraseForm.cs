@@ -36,7 +36,7 @@ public sealed class EditPhraseForm : Form
         this.learnCheckBox.Checked = this.au.Learn;
         foreach (string tag in Polyglot.Config.Instance.Tags)
         {
-            this.tagsCheckedListBox.Items.Add(tag, this.au.Tags.oq(tag));
+            this.tagsCheckedListBox.Items.Add(tag, this.au.Tags.Contains(tag));
         }
         this.transcriptionPictures[0].Image = this.au.Transcription1;
         this.transcriptionPictures[1].Image = this.au.Transcription2;
@@ -54,13 +54,13 @@ public sealed class EditPhraseForm : Form
         {
             string tag = (string)this.tagsCheckedListBox.Items[index];
             bool isChecked = this.tagsCheckedListBox.GetItemChecked(index);
-            if (isChecked && !this.au.Tags.oq(tag))
+            if (isChecked && !this.au.Tags.Contains(tag))
             {
-                this.au.Tags.pj(tag);
+                this.au.Tags.Add(tag);
             }
-            else if (!isChecked && this.au.Tags.oq(tag))
+            else if (!isChecked && this.au.Tags.Contains(tag))
             {
-                this.au.Tags.os(tag);
+                this.au.Tags.Remove(tag);
             }
         }
         this.au.Transcription1 = (Bitmap)this.transcriptionPictures[0].Image;

@@ -216,7 +216,7 @@ public sealed class ExportForm : Form
             Phrase current = (Phrase) enumerator.Current;
             if (current.Print)
             {
-                phrases.oo(current);
+                phrases.Add(current);
             }
         }
         PhraseWriter writer = new PhraseWriter(phrases);

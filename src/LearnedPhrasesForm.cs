@@ -63,7 +63,7 @@ public sealed class LearnedPhrasesForm : Form
     private void NextPhrase()
     {
         this.index++;
-        if (this.index < this.phrases.oo())
+        if (this.index < this.phrases.Count)
         {
             this.ShowPhrase();
             return;

@@ -125,7 +125,7 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void addPhraseButton_Click(object sender, EventArgs e)
     {
-        if (Polyglot.Config.Instance.Phrases.oo() >= 20 && !LicenseManager.cl())
+        if (Polyglot.Config.Instance.Phrases.Count >= 20 && !LicenseManager.cl())
         {
             MessageBox.Show(this, StringLookup.fo(-1539328982), StringLookup.fo(-1539329093), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
@@ -145,7 +145,7 @@ public sealed partial class MainForm : Form
         // refreshed either way.
         if (DialogResult.OK == form.ShowDialog(this))
         {
-            Polyglot.Config.Instance.Phrases.oo(form.au);
+            Polyglot.Config.Instance.Phrases.Add(form.au);
             Polyglot.Config.Save();
         }
         RefreshResultsAsync();
@@ -225,7 +225,7 @@ public sealed partial class MainForm : Form
             tagItem = new ToolStripMenuItem();
             tagItem.Name = StringLookup.fo(-1539329207);
             tagItem.Text = tag;
-            tagItem.Checked = phrase.Tags.oq(tag);
+            tagItem.Checked = phrase.Tags.Contains(tag);
             tagItem.Click += new EventHandler(tagMenuItem_Click);
             phraseContextMenuStrip.Items.Add(tagItem);
         }
@@ -253,7 +253,7 @@ public sealed partial class MainForm : Form
             Polyglot.PhraseEntry entry = (Polyglot.PhraseEntry)resultDataGridView.SelectedRows[0].DataBoundItem;
             entry.Phrase.Print = !entry.Phrase.Print;
             PhraseEntryStore.bd().Remove(entry);
-            Polyglot.Config.Instance.Phrases.op(entry.Phrase);
+            Polyglot.Config.Instance.Phrases.Remove(entry.Phrase);
             Polyglot.Config.Save();
             UpdateCounts();
         }
@@ -303,13 +303,13 @@ public sealed partial class MainForm : Form
             // its Text, the tag name set while building the menu.
             string tag = sender.ToString();
             // Toggles membership: a tag the phrase has is removed, a missing one is added.
-            if (entry.Phrase.Tags.oq(tag))
+            if (entry.Phrase.Tags.Contains(tag))
             {
-                entry.Phrase.Tags.os(tag);
+                entry.Phrase.Tags.Remove(tag);
             }
             else
             {
-                entry.Phrase.Tags.pj(tag);
+                entry.Phrase.Tags.Add(tag);
             }
             phraseEntryBindingSource.ResetBindings(false);
             Polyglot.Config.Save();
@@ -430,7 +430,7 @@ public sealed partial class MainForm : Form
         {
             return true;
         }
-        if (selectAllByTagRadioButton.Checked && phrase.Tags.oq(tagsComboBox.Text))
+        if (selectAllByTagRadioButton.Checked && phrase.Tags.Contains(tagsComboBox.Text))
         {
             return true;
         }
@@ -464,7 +464,7 @@ public sealed partial class MainForm : Form
                 }
                 // The tag count follows the combo box text even when the tag filter is not
                 // selected, so it must be refreshed whenever the tag selection changes.
-                if (phrase.Tags.oq(tagsComboBox.Text))
+                if (phrase.Tags.Contains(tagsComboBox.Text))
                 {
                     withTag++;
                 }
@@ -514,7 +514,7 @@ public sealed partial class MainForm : Form
             {
                 // Membership is checked against the configuration's tags by the item's string
                 // form.
-                if (Polyglot.Config.Instance.Tags.oq(selectedTag.ToString()))
+                if (Polyglot.Config.Instance.Tags.Contains(selectedTag.ToString()))
                 {
                     tagsComboBox.SelectedItem = selectedTag;
                     return;
@@ -610,7 +610,7 @@ public sealed partial class MainForm : Form
                     // after import.
                     Polyglot.Config.ImportXml(dialog.FileName);
                     this.Cursor = Cursors.Default;
-                    MessageBox.Show(this, string.Concat(StringLookup.fo(-1539329512), Polyglot.Config.Instance.Phrases.oo(), StringLookup.fo(-1539329477)), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, string.Concat(StringLookup.fo(-1539329512), Polyglot.Config.Instance.Phrases.Count, StringLookup.fo(-1539329477)), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 catch (Exception ex)
                 {
@@ -805,12 +805,12 @@ public sealed partial class MainForm : Form
         {
             if (phrase.Learn)
             {
-                phrases.oo(phrase);
+                phrases.Add(phrase);
             }
         }
         // The learning dialog opens only when at least one phrase is on the learn list; otherwise
         // a message is shown.
-        if (phrases.oo() > 0)
+        if (phrases.Count > 0)
         {
             LearnedPhrasesForm form = new LearnedPhrasesForm();
             form.dr(phrases);

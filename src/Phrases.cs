@@ -14,22 +14,5 @@ Polyglot
     sealed 
     class Phrases : List<Phrase>
     {
-        /// <summary>
-        /// The number of phrases.
-        /// </summary>
-        public int oo()
-        {
-            return Count;
-        }
-
-        public void oo(Phrase phrase)
-        {
-            Add(phrase);
-        }
-
-        public void op(Phrase phrase)
-        {
-            Remove(phrase);
-        }
     }
 }

@@ -49,7 +49,7 @@ public sealed class StatisticsForm : Form
             int withTag = 0;
             foreach (Polyglot.Phrase phrase in Polyglot.Config.Instance.Phrases)
             {
-                if (phrase.Tags.oq(tag))
+                if (phrase.Tags.Contains(tag))
                 {
                     withTag++;
                 }

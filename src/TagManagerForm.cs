@@ -36,9 +36,9 @@ public sealed class TagManagerForm : Form
     private void OnAddTagClick(object sender, EventArgs e)
     {
         string tag = this.newTagTextBox.Text.Trim();
-        if (tag.Length != 0 && !Polyglot.Config.Instance.Tags.oq(tag))
+        if (tag.Length != 0 && !Polyglot.Config.Instance.Tags.Contains(tag))
         {
-            Polyglot.Config.Instance.Tags.pj(tag);
+            Polyglot.Config.Instance.Tags.Add(tag);
             this.newTagTextBox.Text = string.Empty;
             this.LoadTags();
         }
@@ -49,10 +49,10 @@ public sealed class TagManagerForm : Form
         string tag = (string)this.tagsListBox.SelectedItem;
         if (tag != null)
         {
-            Polyglot.Config.Instance.Tags.os(tag);
+            Polyglot.Config.Instance.Tags.Remove(tag);
             foreach (Polyglot.Phrase phrase in Polyglot.Config.Instance.Phrases)
             {
-                phrase.Tags.os(tag);
+                phrase.Tags.Remove(tag);
             }
             this.LoadTags();
         }

@@ -14,19 +14,5 @@ Polyglot
     sealed 
     class Tags : List<string>
     {
-        public bool oq(string tag)
-        {
-            return Contains(tag);
-        }
-
-        public void os(string tag)
-        {
-            Remove(tag);
-        }
-
-        public void pj(string tag)
-        {
-            Add(tag);
-        }
     }
 }

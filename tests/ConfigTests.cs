@@ -10,7 +10,7 @@ public class ConfigTests
     private static void AssertSameAsFilled(Config loaded)
     {
         Assert.Equal(new[] { "noun", "animal" }, loaded.Tags);
-        Assert.Equal(3, loaded.Phrases.oo());
+        Assert.Equal(3, loaded.Phrases.Count);
         Phrase house = loaded.Phrases[0];
         Assert.Equal("das Haus", house.Word);
         Assert.Equal("the house", house.Translation);

@@ -97,8 +97,8 @@ public class PhraseDialogTests
     public void LearningSessionTakesLearnedPhrasesOffTheListAndEndsAfterTheLast()
     {
         Phrases session = new Phrases();
-        session.oo(config.Phrases[0]);
-        session.oo(config.Phrases[2]);
+        session.Add(config.Phrases[0]);
+        session.Add(config.Phrases[2]);
         config.Phrases[2].Learn = true;
         using (LearnedPhrasesForm form = new LearnedPhrasesForm())
         {

@@ -71,7 +71,7 @@ public class PrintoutTests : IDisposable
     public void WriterEncodesTextAndLeavesTheUntickedSideEmpty()
     {
         Phrases phrases = new Phrases();
-        phrases.oo(TestPhrases.Make("Tür & <Tor>", "door", true, false));
+        phrases.Add(TestPhrases.Make("Tür & <Tor>", "door", true, false));
         PhraseWriter writer = new PhraseWriter(phrases);
         writer.lr = PhraseWriter.OutputFormat.WordPerfect;
         writer.ls = true;

@@ -71,7 +71,7 @@ public sealed partial class MainForm : Form
             catch
             {
             }
-            NativeMethods.ln(this.Handle, NativeMethods.lj, 0, 0, 0, 0, 3u);
+            NativeMethods.SetWindowPos(this.Handle, NativeMethods.HWND_TOP, 0, 0, 0, 0, 3u);
             LoadEntries();
             LoadTags();
             UpdateCounts();

@@ -6,15 +6,9 @@ using System.Windows.Forms;
 
 internal static class NativeMethods
 {
-    /// <summary>
-    /// HWND_TOP.
-    /// </summary>
-    public static readonly IntPtr lj = IntPtr.Zero;
+    public static readonly IntPtr HWND_TOP = IntPtr.Zero;
 
-    /// <summary>
-    /// SetWindowPos(hWnd, hWndInsertAfter, X, Y, cx, cy, uFlags).
-    /// </summary>
-    public static bool ln(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint flags)
+    public static bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint flags)
     {
         Control window = Control.FromHandle(hWnd);
         if (window == null)

@@ -12,7 +12,7 @@ public sealed class AboutForm : Form
     public AboutForm()
     {
         this.InitializeComponent();
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
         this.productLabel.Text = AppInfo.GetProductName() + " " + AppInfo.GetVersionKey();
     }
 

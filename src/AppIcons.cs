@@ -6,7 +6,7 @@ using System.Drawing;
 /// </summary>
 internal static class AppIcons
 {
-    public static Icon ou()
+    public static Icon GetIcon()
     {
         return SystemIcons.Application;
     }

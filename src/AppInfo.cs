@@ -18,7 +18,7 @@ internal static class AppInfo
     /// </summary>
     public static string GetVersionKey()
     {
-        return pc() + "." + pe();
+        return GetMajorVersion() + "." + GetMinorVersion();
     }
 
     public static string GetEditionKey()
@@ -33,18 +33,12 @@ internal static class AppInfo
         return string.Empty;
     }
 
-    /// <summary>
-    /// Major version number.
-    /// </summary>
-    public static int pc()
+    public static int GetMajorVersion()
     {
         return Program.GetName().Version.Major;
     }
 
-    /// <summary>
-    /// Minor version number.
-    /// </summary>
-    public static int pe()
+    public static int GetMinorVersion()
     {
         return Program.GetName().Version.Minor;
     }

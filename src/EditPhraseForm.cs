@@ -25,7 +25,7 @@ public sealed class EditPhraseForm : Form
     public EditPhraseForm()
     {
         this.InitializeComponent();
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
     }
 
     private void OnFormLoad(object sender, EventArgs e)

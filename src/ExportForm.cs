@@ -55,7 +55,7 @@ public sealed class ExportForm : Form
 
     private void InitializeForm()
     {
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
         // Runs after InitializeComponent, whose design-time values (desired panel disabled,
         // acquiredLabel2 disabled) this overwrites to match the WordPerfect radio, which starts
         // checked.

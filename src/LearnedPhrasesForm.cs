@@ -21,7 +21,7 @@ public sealed class LearnedPhrasesForm : Form
     public LearnedPhrasesForm()
     {
         this.InitializeComponent();
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
     }
 
     /// <summary>

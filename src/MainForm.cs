@@ -18,7 +18,7 @@ public sealed partial class MainForm : Form
 
     private void InitializeForm()
     {
-        Icon = AppIcons.ou();
+        Icon = AppIcons.GetIcon();
         clipboardHook.InstallHook(this);
         clipboardHook.ClipboardChanged += new EventHandler<WindowsHookLib.ClipboardEventArgs>(clipboardHook_ClipboardChanged);
         phraseEntryBindingSource.DataSource = PhraseEntryStore.bd();
@@ -937,11 +937,11 @@ public sealed partial class MainForm : Form
     /// </summary>
     private bool IsNewerVersion(int major, int minor)
     {
-        if (major > AppInfo.pc())
+        if (major > AppInfo.GetMajorVersion())
         {
             return true;
         }
-        if (major == AppInfo.pc() && minor > AppInfo.pe())
+        if (major == AppInfo.GetMajorVersion() && minor > AppInfo.GetMinorVersion())
         {
             return true;
         }

@@ -21,7 +21,7 @@ public sealed class ResultDialog : Form
     public ResultDialog()
     {
         this.InitializeComponent();
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
     }
 
     private void OnFormLoad(object sender, EventArgs e)

@@ -13,7 +13,7 @@ public sealed class StatisticsForm : Form
     public StatisticsForm()
     {
         this.InitializeComponent();
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
         this.LoadFigures();
     }
 

@@ -17,7 +17,7 @@ public sealed class TagManagerForm : Form
     public TagManagerForm()
     {
         this.InitializeComponent();
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
         this.LoadTags();
     }
 

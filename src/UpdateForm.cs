@@ -16,7 +16,7 @@ public sealed class UpdateForm : Form
     public UpdateForm()
     {
         this.InitializeComponent();
-        this.Icon = AppIcons.ou();
+        this.Icon = AppIcons.GetIcon();
     }
 
     /// <summary>

@@ -3,12 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Edits the phrase in au: word, translation, the print and learn flags, its tags and the three
-/// transcription pictures. OK writes the fields back into au; Cancel leaves au as it was.
+/// Edits Phrase: its word, translation, the print and learn flags, its tags and the three
+/// transcription pictures. OK writes the fields back into Phrase; Cancel leaves it as it was.
 /// </summary>
 public sealed class EditPhraseForm : Form
 {
-    public Polyglot.Phrase au;
+    public Polyglot.Phrase Phrase;
 
     private Label wordLabel;
     private TextBox wordTextBox;
@@ -30,43 +30,43 @@ public sealed class EditPhraseForm : Form
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        this.wordTextBox.Text = this.au.Word;
-        this.translationTextBox.Text = this.au.Translation;
-        this.printCheckBox.Checked = this.au.Print;
-        this.learnCheckBox.Checked = this.au.Learn;
+        this.wordTextBox.Text = this.Phrase.Word;
+        this.translationTextBox.Text = this.Phrase.Translation;
+        this.printCheckBox.Checked = this.Phrase.Print;
+        this.learnCheckBox.Checked = this.Phrase.Learn;
         foreach (string tag in Polyglot.Config.Instance.Tags)
         {
-            this.tagsCheckedListBox.Items.Add(tag, this.au.Tags.Contains(tag));
+            this.tagsCheckedListBox.Items.Add(tag, this.Phrase.Tags.Contains(tag));
         }
-        this.transcriptionPictures[0].Image = this.au.Transcription1;
-        this.transcriptionPictures[1].Image = this.au.Transcription2;
-        this.transcriptionPictures[2].Image = this.au.Transcription3;
+        this.transcriptionPictures[0].Image = this.Phrase.Transcription1;
+        this.transcriptionPictures[1].Image = this.Phrase.Transcription2;
+        this.transcriptionPictures[2].Image = this.Phrase.Transcription3;
     }
 
     private void OnOkClick(object sender, EventArgs e)
     {
-        this.au.Word = this.wordTextBox.Text;
-        this.au.Translation = this.translationTextBox.Text;
-        this.au.Print = this.printCheckBox.Checked;
-        this.au.Learn = this.learnCheckBox.Checked;
+        this.Phrase.Word = this.wordTextBox.Text;
+        this.Phrase.Translation = this.translationTextBox.Text;
+        this.Phrase.Print = this.printCheckBox.Checked;
+        this.Phrase.Learn = this.learnCheckBox.Checked;
         // Only the listed tags change; a tag of the phrase that the configuration lacks stays.
         for (int index = 0; index < this.tagsCheckedListBox.Items.Count; index++)
         {
             string tag = (string)this.tagsCheckedListBox.Items[index];
             bool isChecked = this.tagsCheckedListBox.GetItemChecked(index);
-            if (isChecked && !this.au.Tags.Contains(tag))
+            if (isChecked && !this.Phrase.Tags.Contains(tag))
             {
-                this.au.Tags.Add(tag);
+                this.Phrase.Tags.Add(tag);
             }
-            else if (!isChecked && this.au.Tags.Contains(tag))
+            else if (!isChecked && this.Phrase.Tags.Contains(tag))
             {
-                this.au.Tags.Remove(tag);
+                this.Phrase.Tags.Remove(tag);
             }
         }
-        this.au.Transcription1 = (Bitmap)this.transcriptionPictures[0].Image;
-        this.au.Transcription2 = (Bitmap)this.transcriptionPictures[1].Image;
-        this.au.Transcription3 = (Bitmap)this.transcriptionPictures[2].Image;
-        this.au.ModificationDate = DateTime.Now;
+        this.Phrase.Transcription1 = (Bitmap)this.transcriptionPictures[0].Image;
+        this.Phrase.Transcription2 = (Bitmap)this.transcriptionPictures[1].Image;
+        this.Phrase.Transcription3 = (Bitmap)this.transcriptionPictures[2].Image;
+        this.Phrase.ModificationDate = DateTime.Now;
         this.DialogResult = DialogResult.OK;
     }
 

@@ -184,7 +184,7 @@ public sealed class ExportForm : Form
                 {
                     // The file name is passed through a static member, so it must be set before
                     // ShowDialog and is shared by every ResultDialog instance.
-                    ResultDialog.eg = filename;
+                    ResultDialog.PrintoutPath = filename;
                     dialog.ShowDialog(this);
                 }
             }

@@ -27,7 +27,7 @@ public sealed class LearnedPhrasesForm : Form
     /// <summary>
     /// Starts the session on the given phrases, the first one shown.
     /// </summary>
-    public void dr(Polyglot.Phrases phrases)
+    public void StartSession(Polyglot.Phrases phrases)
     {
         this.phrases = phrases;
         this.index = 0;

@@ -21,7 +21,7 @@ public sealed partial class MainForm : Form
         Icon = AppIcons.GetIcon();
         clipboardHook.InstallHook(this);
         clipboardHook.ClipboardChanged += new EventHandler<WindowsHookLib.ClipboardEventArgs>(clipboardHook_ClipboardChanged);
-        phraseEntryBindingSource.DataSource = PhraseEntryStore.bd();
+        phraseEntryBindingSource.DataSource = PhraseEntryStore.GetEntries();
     }
 
     /// <summary>
@@ -99,10 +99,10 @@ public sealed partial class MainForm : Form
     {
         // Rebuilds the store from the configuration with no filter applied; later refreshes
         // replace it with the filtered list.
-        PhraseEntryStore.bd().Clear();
+        PhraseEntryStore.GetEntries().Clear();
         foreach (Polyglot.Phrase phrase in Polyglot.Config.Instance.Phrases)
         {
-            PhraseEntryStore.bd().Add(new Polyglot.PhraseEntry(phrase));
+            PhraseEntryStore.GetEntries().Add(new Polyglot.PhraseEntry(phrase));
         }
     }
 
@@ -139,13 +139,13 @@ public sealed partial class MainForm : Form
             return;
         }
         EditPhraseForm form = new EditPhraseForm();
-        form.au = new Polyglot.Phrase();
-        form.au.Word = word;
+        form.Phrase = new Polyglot.Phrase();
+        form.Phrase.Word = word;
         // The phrase is added only when the dialog ends with OK, but the list, counts and tags are
         // refreshed either way.
         if (DialogResult.OK == form.ShowDialog(this))
         {
-            Polyglot.Config.Instance.Phrases.Add(form.au);
+            Polyglot.Config.Instance.Phrases.Add(form.Phrase);
             Polyglot.Config.Save();
         }
         RefreshResultsAsync();
@@ -252,7 +252,7 @@ public sealed partial class MainForm : Form
         {
             Polyglot.PhraseEntry entry = (Polyglot.PhraseEntry)resultDataGridView.SelectedRows[0].DataBoundItem;
             entry.Phrase.Print = !entry.Phrase.Print;
-            PhraseEntryStore.bd().Remove(entry);
+            PhraseEntryStore.GetEntries().Remove(entry);
             Polyglot.Config.Instance.Phrases.Remove(entry.Phrase);
             Polyglot.Config.Save();
             UpdateCounts();
@@ -265,7 +265,7 @@ public sealed partial class MainForm : Form
         {
             Polyglot.PhraseEntry entry = (Polyglot.PhraseEntry)resultDataGridView.SelectedRows[0].DataBoundItem;
             EditPhraseForm form = new EditPhraseForm();
-            form.au = entry.Phrase;
+            form.Phrase = entry.Phrase;
             if (DialogResult.OK == form.ShowDialog(this))
             {
                 phraseEntryBindingSource.ResetBindings(false);
@@ -384,8 +384,8 @@ public sealed partial class MainForm : Form
                 // The filtered list replaces the stored one before the binding source is pointed
                 // at it, so the bulk print and learn buttons afterwards act on exactly the rows
                 // now shown.
-                PhraseEntryStore.bd(entries);
-                phraseEntryBindingSource.DataSource = PhraseEntryStore.bd();
+                PhraseEntryStore.SetEntries(entries);
+                phraseEntryBindingSource.DataSource = PhraseEntryStore.GetEntries();
                 this.Cursor = previousCursor;
                 // Pumps pending messages so the grid repaints before the lock is released; this
                 // can also run other queued handlers in the middle of this refresh.
@@ -703,7 +703,7 @@ public sealed partial class MainForm : Form
                 this.Cursor = Cursors.WaitCursor;
                 // Works on the stored list, which after a refresh holds only the rows passing the
                 // current filter and search, so only the visible phrases are changed.
-                foreach (Polyglot.PhraseEntry entry in PhraseEntryStore.bd())
+                foreach (Polyglot.PhraseEntry entry in PhraseEntryStore.GetEntries())
                 {
                     entry.Phrase.Learn = true;
                 }
@@ -753,7 +753,7 @@ public sealed partial class MainForm : Form
                 this.Cursor = Cursors.WaitCursor;
                 // As with the learn list, only the currently listed phrases are marked for the
                 // printout.
-                foreach (Polyglot.PhraseEntry entry in PhraseEntryStore.bd())
+                foreach (Polyglot.PhraseEntry entry in PhraseEntryStore.GetEntries())
                 {
                     entry.Phrase.Print = true;
                 }
@@ -813,7 +813,7 @@ public sealed partial class MainForm : Form
         if (phrases.Count > 0)
         {
             LearnedPhrasesForm form = new LearnedPhrasesForm();
-            form.dr(phrases);
+            form.StartSession(phrases);
             form.ShowDialog(this);
             Polyglot.Config.Save();
             UpdateCounts();
@@ -903,8 +903,8 @@ public sealed partial class MainForm : Form
                                 if (IsNewerVersion(major, minor))
                                 {
                                     UpdateForm form = new UpdateForm();
-                                    form.mm(secondText);
-                                    form.mn(firstText);
+                                    form.SetAddress(secondText);
+                                    form.SetNotes(firstText);
                                     form.ShowDialog(this);
                                 }
                                 else

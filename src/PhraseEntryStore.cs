@@ -5,12 +5,12 @@ internal static class PhraseEntryStore
 {
     private static EntryList<Polyglot.PhraseEntry> entries = new EntryList<Polyglot.PhraseEntry>();
 
-    public static EntryList<Polyglot.PhraseEntry> bd()
+    public static EntryList<Polyglot.PhraseEntry> GetEntries()
     {
         return entries;
     }
 
-    public static void bd(EntryList<Polyglot.PhraseEntry> list)
+    public static void SetEntries(EntryList<Polyglot.PhraseEntry> list)
     {
         entries = list;
     }

@@ -12,7 +12,7 @@ public sealed class ResultDialog : Form
     /// <summary>
     /// The path to show and open; set before ShowDialog.
     /// </summary>
-    public static string eg;
+    public static string PrintoutPath;
 
     private Label pathLabel;
     private Button openButton;
@@ -26,14 +26,14 @@ public sealed class ResultDialog : Form
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        this.pathLabel.Text = eg;
+        this.pathLabel.Text = PrintoutPath;
     }
 
     private void OnOpenClick(object sender, EventArgs e)
     {
         try
         {
-            Process.Start(eg);
+            Process.Start(PrintoutPath);
         }
         catch (Exception ex)
         {

@@ -22,7 +22,7 @@ public sealed class UpdateForm : Form
     /// <summary>
     /// The address of the new version.
     /// </summary>
-    public void mm(string address)
+    public void SetAddress(string address)
     {
         this.address = address;
     }
@@ -30,7 +30,7 @@ public sealed class UpdateForm : Form
     /// <summary>
     /// The notes about the new version.
     /// </summary>
-    public void mn(string notes)
+    public void SetNotes(string notes)
     {
         this.notesTextBox.Text = notes;
     }

@@ -5,8 +5,8 @@ using Polyglot;
 using Xunit;
 
 /// <summary>
-/// The dialogs as MainForm drives them: au set or dr called, the controls filled, the buttons
-/// clicked; shown without ShowDialog, so nothing waits.
+/// The dialogs as MainForm drives them: Phrase set or StartSession called, the controls filled,
+/// the buttons clicked; shown without ShowDialog, so nothing waits.
 /// </summary>
 public class PhraseDialogTests
 {
@@ -15,7 +15,7 @@ public class PhraseDialogTests
     private static EditPhraseForm ShowEditor(Phrase phrase)
     {
         EditPhraseForm form = new EditPhraseForm();
-        form.au = phrase;
+        form.Phrase = phrase;
         form.Show();
         return form;
     }
@@ -102,7 +102,7 @@ public class PhraseDialogTests
         config.Phrases[2].Learn = true;
         using (LearnedPhrasesForm form = new LearnedPhrasesForm())
         {
-            form.dr(session);
+            form.StartSession(session);
             form.Show();
             Label word = Ui.Find<Label>(form, "wordLabel");
             Label translation = Ui.Find<Label>(form, "translationLabel");

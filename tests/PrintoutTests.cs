@@ -35,8 +35,8 @@ public class PrintoutTests : IDisposable
         });
         Ui.Field<Button>(form, "exportButton").PerformClick();
         Assert.Equal("ResultDialog", seen());
-        Assert.Equal(ResultDialog.eg, shown);
-        return Rows(File.ReadAllText(Path.Combine(ResultDialog.eg, PhraseWriter.PageFileName)));
+        Assert.Equal(ResultDialog.PrintoutPath, shown);
+        return Rows(File.ReadAllText(Path.Combine(ResultDialog.PrintoutPath, PhraseWriter.PageFileName)));
     }
 
     [Fact]
@@ -52,7 +52,7 @@ public class PrintoutTests : IDisposable
                 "<td>das Haus</td><td><img src=\"1_1.png\"></td><td></td><td></td>" + Fold + "<td>the house</td>",
                 "<td>die Katze</td><td></td><td></td><td></td>" + Fold + "<td></td>"
             }, Export(form));
-            using (Bitmap picture = new Bitmap(Path.Combine(ResultDialog.eg, "1_1.png")))
+            using (Bitmap picture = new Bitmap(Path.Combine(ResultDialog.PrintoutPath, "1_1.png")))
             {
                 Assert.Equal(Color.Red.ToArgb(), picture.GetPixel(2, 1).ToArgb());
             }

@@ -222,25 +222,25 @@ public sealed class ExportForm : Form
         PhraseWriter writer = new PhraseWriter(phrases);
         if (this.microsoftRadio.Checked)
         {
-            writer.lr = PhraseWriter.OutputFormat.Microsoft;
+            writer.Format = PhraseWriter.OutputFormat.Microsoft;
         }
         else if (this.wordPerfectRadio.Checked)
         {
-            writer.lr = PhraseWriter.OutputFormat.WordPerfect;
+            writer.Format = PhraseWriter.OutputFormat.WordPerfect;
         }
         // The ten category flags are copied in fixed order, known-language 1 to 5 then
         // target-language 1 to 5; the writer's members must keep this pairing.
-        writer.ls = this.acquiredCheck1.Checked;
-        writer.lt = this.acquiredCheck2.Checked;
-        writer.lu = this.acquiredCheck3.Checked;
-        writer.lv = this.acquiredCheck4.Checked;
-        writer.lw = this.acquiredCheck5.Checked;
-        writer.lx = this.desiredCheck1.Checked;
-        writer.ly = this.desiredCheck2.Checked;
-        writer.lz = this.desiredCheck3.Checked;
-        writer.ma = this.desiredCheck4.Checked;
-        writer.mb = this.desiredCheck5.Checked;
-        writer.mf(folder);
+        writer.AcquiredWord = this.acquiredCheck1.Checked;
+        writer.AcquiredTranscription1 = this.acquiredCheck2.Checked;
+        writer.AcquiredTranscription2 = this.acquiredCheck3.Checked;
+        writer.AcquiredTranscription3 = this.acquiredCheck4.Checked;
+        writer.AcquiredTranslation = this.acquiredCheck5.Checked;
+        writer.DesiredWord = this.desiredCheck1.Checked;
+        writer.DesiredTranscription1 = this.desiredCheck2.Checked;
+        writer.DesiredTranscription2 = this.desiredCheck3.Checked;
+        writer.DesiredTranscription3 = this.desiredCheck4.Checked;
+        writer.DesiredTranslation = this.desiredCheck5.Checked;
+        writer.Write(folder);
     }
 
     private void OnAcquired1CheckedChanged(object sender, EventArgs e)

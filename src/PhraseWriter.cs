@@ -11,9 +11,8 @@ Polyglot
 {
     /// <summary>
     /// Writes phrases as a word list: one HTML page with a table row per phrase, and the
-    /// transcription pictures as PNG files beside it. Categories are 1 Word, 2 to 4 Transcription1
-    /// to 3, 5 Translation; ls to lw tick them on the known-language side, lx to mb on the
-    /// target-language side.
+    /// transcription pictures as PNG files beside it. The Acquired flags tick the categories on the
+    /// known-language side, the Desired flags on the target-language side.
     /// </summary>
     public 
     sealed 
@@ -35,17 +34,17 @@ Polyglot
             WordPerfect
         }
 
-        public OutputFormat lr = OutputFormat.WordPerfect;
-        public bool ls;
-        public bool lt;
-        public bool lu;
-        public bool lv;
-        public bool lw;
-        public bool lx;
-        public bool ly;
-        public bool lz;
-        public bool ma;
-        public bool mb;
+        public OutputFormat Format = OutputFormat.WordPerfect;
+        public bool AcquiredWord;
+        public bool AcquiredTranscription1;
+        public bool AcquiredTranscription2;
+        public bool AcquiredTranscription3;
+        public bool AcquiredTranslation;
+        public bool DesiredWord;
+        public bool DesiredTranscription1;
+        public bool DesiredTranscription2;
+        public bool DesiredTranscription3;
+        public bool DesiredTranslation;
 
         private Phrases m_phrases;
 
@@ -57,7 +56,7 @@ Polyglot
         /// <summary>
         /// Writes the page and its pictures into the folder, creating it.
         /// </summary>
-        public void mf(string folder)
+        public void Write(string folder)
         {
             Directory.CreateDirectory(folder);
             StringBuilder _html = new StringBuilder();
@@ -67,11 +66,13 @@ Polyglot
             {
                 _row++;
                 _html.Append("<tr>");
-                AppendSide(_html, folder, _phrase, _row, ls, lt, lu, lv, lw);
-                if (lr == OutputFormat.WordPerfect)
+                AppendSide(_html, folder, _phrase, _row,
+                    AcquiredWord, AcquiredTranscription1, AcquiredTranscription2, AcquiredTranscription3, AcquiredTranslation);
+                if (Format == OutputFormat.WordPerfect)
                 {
                     _html.Append("<td style=\"border:none;border-left:2px dashed black\"></td>");
-                    AppendSide(_html, folder, _phrase, _row, lx, ly, lz, ma, mb);
+                    AppendSide(_html, folder, _phrase, _row,
+                        DesiredWord, DesiredTranscription1, DesiredTranscription2, DesiredTranscription3, DesiredTranslation);
                 }
                 _html.Append("</tr>\n");
             }

@@ -73,9 +73,9 @@ public class PrintoutTests : IDisposable
         Phrases phrases = new Phrases();
         phrases.Add(TestPhrases.Make("Tür & <Tor>", "door", true, false));
         PhraseWriter writer = new PhraseWriter(phrases);
-        writer.lr = PhraseWriter.OutputFormat.WordPerfect;
-        writer.ls = true;
-        writer.mf(folder);
+        writer.Format = PhraseWriter.OutputFormat.WordPerfect;
+        writer.AcquiredWord = true;
+        writer.Write(folder);
         string page = File.ReadAllText(Path.Combine(folder, PhraseWriter.PageFileName));
         Assert.Equal(new[] { "<td>T&#252;r &amp; &lt;Tor&gt;</td>" + Fold }, Rows(page));
     }

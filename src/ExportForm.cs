@@ -190,12 +190,12 @@ public sealed class ExportForm : Form
             }
             catch (Exception)
             {
-                MessageBox.Show((IWin32Window) this, StringLookup.fo(-1539334601) + folder + StringLookup.fo(-1539334592), StringLookup.fo(-1539334549), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(this, StringLookup.fo(-1539334601) + folder + StringLookup.fo(-1539334592), StringLookup.fo(-1539334549), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
-        catch (Exception exception2)
+        catch (Exception exception)
         {
-            MessageBox.Show((IWin32Window) this, exception2.Message, StringLookup.fo(-1539327033), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(this, exception.Message, StringLookup.fo(-1539327033), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         finally
         {
@@ -310,11 +310,11 @@ public sealed class ExportForm : Form
                     // The cursor is reset before the message box so the user does not see a wait
                     // cursor over it; finally resets it again if the export throws.
                     base.Cursor = Cursors.Default;
-                    MessageBox.Show((IWin32Window) this, StringLookup.fo(-1539334783), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, StringLookup.fo(-1539334783), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show((IWin32Window) this, StringLookup.fo(-1539334750) + exception.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, StringLookup.fo(-1539334750) + exception.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 finally
                 {

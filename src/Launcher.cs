@@ -10,23 +10,23 @@ using System.Windows.Forms;
 internal static class Launcher
 {
     public static string DataDirectory;
-    public static string DisplayText1;
-    public static string DisplayText2;
-    public static string DisplayText3;
+    public static string GitHubUrl;
+    public static string UpdateUrl;
+    public static string WebsiteUrl;
     public static string DisplayText4;
     public static string DisplayText5;
-    public static string DisplayText6;
+    public static string LaunchUrlFormat;
     public static string DisplayText7;
     public static string DisplayText8;
     public static string RegistryKeyPath;
     static Launcher()
     {
-        DisplayText1 = StringLookup.Get(-1539328442);
-        DisplayText2 = StringLookup.Get(-1539328622);
-        DisplayText3 = StringLookup.Get(-1539328442);
+        GitHubUrl = StringLookup.Get(-1539328442);
+        UpdateUrl = StringLookup.Get(-1539328622);
+        WebsiteUrl = StringLookup.Get(-1539328442);
         DisplayText4 = StringLookup.Get(-1539328553);
         DisplayText5 = StringLookup.Get(-1539328517);
-        DisplayText6 = StringLookup.Get(-1539328740);
+        LaunchUrlFormat = StringLookup.Get(-1539328740);
         DisplayText7 = StringLookup.Get(-1539328703);
         DisplayText8 = StringLookup.Get(-1539328808);
         object[] asObject = new object[] { StringLookup.Get(-1539329005), AppInfo.GetProductName(), StringLookup.Get(-1539328966), AppInfo.GetVersionKey(), StringLookup.Get(-1539328974), AppInfo.GetEditionKey() };
@@ -67,11 +67,11 @@ internal static class Launcher
             {
                 Polyglot.Config.Load();
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
                 // A data file that cannot be read ends the start here, rather than running with no
                 // phrases and saving over it at exit.
-                MessageBox.Show(exception2.Message, AppInfo.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(exception.Message, AppInfo.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             Application.EnableVisualStyles();
@@ -86,31 +86,30 @@ internal static class Launcher
             {
             }
         }
-        catch (Exception exception1)
+        catch (Exception exception)
         {
-            MessageBox.Show(exception1.ToString(), AppInfo.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(exception.ToString(), AppInfo.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
     public static int ReadRegisteredVersion()
     {
-        int num;
+        int version;
         // Returns the stored number, 1 when the key or value is missing or not an integer, and 2
         // when the registry itself cannot be opened.
         try
         {
-            Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine;
-            using (Microsoft.Win32.RegistryKey subKey = rk.OpenSubKey(RegistryKeyPath))
+            using (Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegistryKeyPath))
             {
                 try
                 {
                     // A missing key makes subKey null and a missing value makes GetValue null, so
                     // both land in the catch below as 1.
-                    num = int.Parse(subKey.GetValue(StringLookup.Get(-1539328425)).ToString());
+                    version = int.Parse(subKey.GetValue(StringLookup.Get(-1539328425)).ToString());
                 }
                 catch
                 {
-                    num = 1;
+                    version = 1;
                 }
             }
         }
@@ -118,17 +117,16 @@ internal static class Launcher
         {
             return 2;
         }
-        return num;
+        return version;
     }
 
     public static void SaveRegisteredVersion(int value)
     {
         try
         {
-            Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine;
             // Writing under LocalMachine usually needs administrator rights; any failure is
             // silently ignored, so callers cannot tell whether the value was saved.
-            using (Microsoft.Win32.RegistryKey subKey = rk.CreateSubKey(RegistryKeyPath))
+            using (Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(RegistryKeyPath))
             {
                 subKey.SetValue(StringLookup.Get(-1539328425), value);
             }

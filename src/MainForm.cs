@@ -87,7 +87,7 @@ public sealed partial class MainForm : Form
             // download fails; every error here is swallowed.
             int registeredVersion = Launcher.ReadRegisteredVersion();
             Launcher.SaveRegisteredVersion(registeredVersion + 1);
-            string url = string.Format(Launcher.DisplayText6, registeredVersion);
+            string url = string.Format(Launcher.LaunchUrlFormat, registeredVersion);
             Launcher.DownloadText(url);
         }
         catch
@@ -824,7 +824,7 @@ public sealed partial class MainForm : Form
 
     private void websiteToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        string url = Launcher.DisplayText3;
+        string url = Launcher.WebsiteUrl;
         try
         {
             System.Diagnostics.Process.Start(url);
@@ -843,7 +843,7 @@ public sealed partial class MainForm : Form
 
     private void gitHubToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        string url = Launcher.DisplayText1;
+        string url = Launcher.GitHubUrl;
         try
         {
             System.Diagnostics.Process.Start(url);
@@ -856,7 +856,7 @@ public sealed partial class MainForm : Form
 
     private void repositoryToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        string url = Launcher.DisplayText3;
+        string url = Launcher.WebsiteUrl;
         try
         {
             System.Diagnostics.Process.Start(url);
@@ -872,7 +872,7 @@ public sealed partial class MainForm : Form
         string noUpdateMessage = StringLookup.fo(-1539330153);
         try
         {
-            string url = Launcher.DisplayText2;
+            string url = Launcher.UpdateUrl;
             using (WebClient client = new WebClient())
             {
                 using (Stream stream = client.OpenRead(url))
@@ -896,15 +896,15 @@ public sealed partial class MainForm : Form
                                 // message.
                                 int major = int.Parse(versionElement.GetAttribute(StringLookup.fo(-1539330059)));
                                 int minor = int.Parse(versionElement.GetAttribute(StringLookup.fo(-1539330071)));
-                                XmlElement firstElement = (XmlElement)document.SelectSingleNode(StringLookup.fo(-1539330275));
-                                string firstText = firstElement.InnerText;
-                                XmlElement secondElement = (XmlElement)document.SelectSingleNode(StringLookup.fo(-1539330295));
-                                string secondText = secondElement.InnerText;
+                                XmlElement notesElement = (XmlElement)document.SelectSingleNode(StringLookup.fo(-1539330275));
+                                string notes = notesElement.InnerText;
+                                XmlElement addressElement = (XmlElement)document.SelectSingleNode(StringLookup.fo(-1539330295));
+                                string address = addressElement.InnerText;
                                 if (IsNewerVersion(major, minor))
                                 {
                                     UpdateForm form = new UpdateForm();
-                                    form.SetAddress(secondText);
-                                    form.SetNotes(firstText);
+                                    form.SetAddress(address);
+                                    form.SetNotes(notes);
                                     form.ShowDialog(this);
                                 }
                                 else

@@ -332,13 +332,9 @@ Polyglot
 
                 _dom.WriteStartElement("Phrases");
                 {
-                    // Counter is incremented but never read.
-                    int _i = 0;
                     foreach (Phrase _phrase 
                         in Instance.Phrases)
                     {
-                        _i++;
-
                         _dom.WriteStartElement("Phrase");
 
                         _dom.WriteStartAttribute("UUID");

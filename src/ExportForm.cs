@@ -1,17 +1,12 @@
 using Polyglot;
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 
 public sealed class ExportForm : Form
 {
-    // Fields
     private IContainer components;
     private RadioButton wordPerfectRadio;
     private RadioButton microsoftRadio;
@@ -46,7 +41,6 @@ public sealed class ExportForm : Form
     private GroupBox candidatesGroup;
     private Button saveToFolderButton;
 
-    // Methods
     public ExportForm()
     {
         this.InitializeComponent();
@@ -157,11 +151,8 @@ public sealed class ExportForm : Form
             // Every subfolder of Launcher.DataDirectory is removed before each export, so only the
             // latest export folder survives there; a folder still locked, e.g. open in another
             // program, is skipped silently and left behind.
-            string[] directories = Directory.GetDirectories(Launcher.DataDirectory);
-            int index = 0;
-            while (index < directories.Length)
+            foreach (string path in Directory.GetDirectories(Launcher.DataDirectory))
             {
-                string path = directories[index];
                 try
                 {
                     Directory.Delete(path, true);
@@ -169,7 +160,6 @@ public sealed class ExportForm : Form
                 catch
                 {
                 }
-                index++;
             }
             // A new GUID-named folder per export means a file still held open from an earlier
             // export never collides with the new output.
@@ -210,10 +200,8 @@ public sealed class ExportForm : Form
     private void ExportPhrases(string folder)
     {
         Phrases phrases = new Phrases();
-        IEnumerator enumerator = Config.Instance.Phrases.GetEnumerator();
-        while (enumerator.MoveNext())
+        foreach (Phrase current in Config.Instance.Phrases)
         {
-            Phrase current = (Phrase) enumerator.Current;
             if (current.Print)
             {
                 phrases.Add(current);

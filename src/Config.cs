@@ -131,37 +131,37 @@ Polyglot
                 }
             }
 
-            XmlNodeList _utf_phrases = _dom.
+            XmlNodeList _xml_phrases = _dom.
                 SelectNodes
                 ("/Polyglot/Phrases/Phrase");
-            foreach (XmlElement _utf_phrase 
-                     in _utf_phrases)
+            foreach (XmlElement _xml_phrase 
+                     in _xml_phrases)
             {
                 // Word is required: a Phrase without a Word element throws on the InnerText access
                 // below.
-                XmlElement _utf_word =
-                    (XmlElement)_utf_phrase.
+                XmlElement _xml_word =
+                    (XmlElement)_xml_phrase.
                     SelectSingleNode
                     ("Word");
 
-                XmlElement _utf_translation =
-                    (XmlElement)_utf_phrase.
+                XmlElement _xml_translation =
+                    (XmlElement)_xml_phrase.
                     SelectSingleNode
                     ("Translation");
 
                 // Translation is optional and defaults to empty text.
                 string _translation = string.Empty;
 
-                if (_utf_translation != null)
+                if (_xml_translation != null)
                 {
                     _translation =
-                        _utf_translation.InnerText;
+                        _xml_translation.InnerText;
                 }
 
                 Phrase _phrase =
                     new Phrase();
 
-                _phrase.Word = _utf_word.
+                _phrase.Word = _xml_word.
                     InnerText;
 
                 _phrase.Translation = 
@@ -170,11 +170,11 @@ Polyglot
                 // UUID and ModificationDate attributes are required; a missing or malformed value
                 // throws from the Guid constructor or DateTime.Parse.
                 _phrase.UUID = new Guid
-                    (_utf_phrase.GetAttribute("UUID"));
+                    (_xml_phrase.GetAttribute("UUID"));
 
                 // ExportXml writes the culture-independent round-trip format; files written
                 // before that hold the current culture's format and are parsed with it.
-                string _date = _utf_phrase.GetAttribute("ModificationDate");
+                string _date = _xml_phrase.GetAttribute("ModificationDate");
                 DateTime _modified;
                 if (!DateTime.TryParseExact(_date, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out _modified))
                 {
@@ -184,20 +184,20 @@ Polyglot
 
                 // Only the exact lowercase "true" counts; anything else, including a missing
                 // attribute, means false.
-                _phrase.Print = _utf_phrase.GetAttribute
+                _phrase.Print = _xml_phrase.GetAttribute
                     ("Print") == "true";
 
-                _phrase.Learn = _utf_phrase.GetAttribute
+                _phrase.Learn = _xml_phrase.GetAttribute
                     ("Learn") == "true";
 
-                XmlNode _utf_transcription1 =
-                    _utf_phrase.SelectSingleNode
+                XmlNode _xml_transcription1 =
+                    _xml_phrase.SelectSingleNode
                     ("Transcription1");
 
-                if (_utf_transcription1 != null)
+                if (_xml_transcription1 != null)
                 {
                     string _buffer =
-                        _utf_transcription1.InnerText;
+                        _xml_transcription1.InnerText;
 
                     byte[] _data =
                         Convert.FromBase64String(_buffer);
@@ -219,15 +219,15 @@ Polyglot
                     }
                 }
 
-                XmlElement _utf_transcription2 =
-                    (XmlElement)_utf_phrase.
+                XmlElement _xml_transcription2 =
+                    (XmlElement)_xml_phrase.
                     SelectSingleNode
                     ("Transcription2");
 
-                if (_utf_transcription2 != null)
+                if (_xml_transcription2 != null)
                 {
                     string _buffer =
-                        _utf_transcription2.InnerText;
+                        _xml_transcription2.InnerText;
 
                     byte[] _data =
                         Convert.FromBase64String(_buffer);
@@ -244,15 +244,15 @@ Polyglot
                     }
                 }
 
-                XmlElement _utf_transcription3 =
-                    (XmlElement)_utf_phrase.
+                XmlElement _xml_transcription3 =
+                    (XmlElement)_xml_phrase.
                     SelectSingleNode
                     ("Transcription3");
 
-                if (_utf_transcription3 != null)
+                if (_xml_transcription3 != null)
                 {
                     string _buffer =
-                        _utf_transcription3.InnerText;
+                        _xml_transcription3.InnerText;
 
                     byte[] _data =
                         Convert.FromBase64String(_buffer);
@@ -269,8 +269,8 @@ Polyglot
                     }
                 }
 
-                XmlElement _utf_tags =
-                    (XmlElement)_utf_phrase.
+                XmlElement _xml_tags =
+                    (XmlElement)_xml_phrase.
                     SelectSingleNode
                     ("Tags");
 
@@ -279,13 +279,13 @@ Polyglot
                 // Загружаем при условии, что теги
                 // действительно имеются.
 
-                if (_utf_tags != null)
+                if (_xml_tags != null)
                 {
                     // Each child node is cast to XmlElement, so text or comment nodes between Tag
                     // elements throw.
-                    foreach (XmlElement _utf_tag in _utf_tags.ChildNodes)
+                    foreach (XmlElement _xml_tag in _xml_tags.ChildNodes)
                     {
-                        string _tag = _utf_tag.InnerText;
+                        string _tag = _xml_tag.InnerText;
                         _phrase.Tags.Add(_tag);
                     }
                 }

@@ -307,66 +307,66 @@ Polyglot
             _settings.Indent = true;
 
             // The using block closes the file even when an exception stops the export part-way.
-            using (XmlWriter _dom = XmlWriter.Create
+            using (XmlWriter _writer = XmlWriter.Create
                 (XmlPath, _settings))
             {
-                _dom.WriteStartDocument();
+                _writer.WriteStartDocument();
 
-                _dom.WriteStartElement("Polyglot", "");
+                _writer.WriteStartElement("Polyglot", "");
 
-                _dom.WriteStartAttribute("Version");
-                _dom.WriteString("3.2.0.0");
-                _dom.WriteEndAttribute();
+                _writer.WriteStartAttribute("Version");
+                _writer.WriteString("3.2.0.0");
+                _writer.WriteEndAttribute();
 
-                _dom.WriteStartElement("Tags");
+                _writer.WriteStartElement("Tags");
 
                 foreach (string _tag 
                          in Instance.Tags)
                 {
-                    _dom.WriteStartElement("Tag");
-                    _dom.WriteCData(_tag);
-                    _dom.WriteEndElement();
+                    _writer.WriteStartElement("Tag");
+                    _writer.WriteCData(_tag);
+                    _writer.WriteEndElement();
                 }
 
-                _dom.WriteEndElement(); // Tags
+                _writer.WriteEndElement(); // Tags
 
-                _dom.WriteStartElement("Phrases");
+                _writer.WriteStartElement("Phrases");
                 {
                     foreach (Phrase _phrase 
                         in Instance.Phrases)
                     {
-                        _dom.WriteStartElement("Phrase");
+                        _writer.WriteStartElement("Phrase");
 
-                        _dom.WriteStartAttribute("UUID");
-                        _dom.WriteString(_phrase.UUID.ToString());
-                        _dom.WriteEndAttribute();
+                        _writer.WriteStartAttribute("UUID");
+                        _writer.WriteString(_phrase.UUID.ToString());
+                        _writer.WriteEndAttribute();
 
-                        _dom.WriteStartAttribute("ModificationDate");
+                        _writer.WriteStartAttribute("ModificationDate");
                         // Written in the round-trip format, the same on every machine; see ImportXml.
-                        _dom.WriteString(_phrase.ModificationDate.ToString("o", CultureInfo.InvariantCulture));
-                        _dom.WriteEndAttribute();
+                        _writer.WriteString(_phrase.ModificationDate.ToString("o", CultureInfo.InvariantCulture));
+                        _writer.WriteEndAttribute();
 
-                        _dom.WriteStartAttribute("Print");
-                        _dom.WriteString
+                        _writer.WriteStartAttribute("Print");
+                        _writer.WriteString
                             (_phrase.Print 
                                 ? "true" 
                                 : "false");
-                        _dom.WriteEndAttribute();
+                        _writer.WriteEndAttribute();
 
-                        _dom.WriteStartAttribute("Learn");
-                        _dom.WriteString
+                        _writer.WriteStartAttribute("Learn");
+                        _writer.WriteString
                             (_phrase.Learn 
                                 ? "true" 
                                 : "false");
-                        _dom.WriteEndAttribute();
+                        _writer.WriteEndAttribute();
                     
-                        _dom.WriteStartElement("Word");
-                        _dom.WriteCData(_phrase.Word);
-                        _dom.WriteEndElement();
+                        _writer.WriteStartElement("Word");
+                        _writer.WriteCData(_phrase.Word);
+                        _writer.WriteEndElement();
 
                         if (_phrase.Transcription1 != null)
                         {
-                            _dom.WriteStartElement("Transcription1");
+                            _writer.WriteStartElement("Transcription1");
                         
                             using (MemoryStream _ms =
                                 new MemoryStream())
@@ -379,16 +379,16 @@ Polyglot
                                 byte[] _data =
                                     _ms.ToArray();
 
-                                _dom.WriteBase64
+                                _writer.WriteBase64
                                     (_data, 0, _data.Length);
                             }
 
-                            _dom.WriteEndElement();
+                            _writer.WriteEndElement();
                         }
 
                         if (_phrase.Transcription2 != null)
                         {
-                            _dom.WriteStartElement("Transcription2");
+                            _writer.WriteStartElement("Transcription2");
 
                             using (MemoryStream _ms =
                                 new MemoryStream())
@@ -399,16 +399,16 @@ Polyglot
                                 byte[] _data =
                                     _ms.ToArray();
 
-                                _dom.WriteBase64
+                                _writer.WriteBase64
                                     (_data, 0, _data.Length);
                             }
 
-                            _dom.WriteEndElement();
+                            _writer.WriteEndElement();
                         }
 
                         if (_phrase.Transcription3 != null)
                         {
-                            _dom.WriteStartElement("Transcription3");
+                            _writer.WriteStartElement("Transcription3");
 
                             using (MemoryStream _ms =
                                 new MemoryStream())
@@ -419,39 +419,39 @@ Polyglot
                                 byte[] _data =
                                     _ms.ToArray();
 
-                                _dom.WriteBase64
+                                _writer.WriteBase64
                                     (_data, 0, _data.Length);
                             }
 
-                            _dom.WriteEndElement();
+                            _writer.WriteEndElement();
                         }
 
                         // Translation is always written, even when empty, while transcriptions are
                         // omitted when null.
-                        _dom.WriteStartElement("Translation");
-                        _dom.WriteCData(_phrase.Translation);
-                        _dom.WriteEndElement();
+                        _writer.WriteStartElement("Translation");
+                        _writer.WriteCData(_phrase.Translation);
+                        _writer.WriteEndElement();
 
-                        _dom.WriteStartElement("Tags");
+                        _writer.WriteStartElement("Tags");
                         {
                             foreach (string _tag 
                                 in _phrase.Tags)
                             {
-                                _dom.WriteStartElement("Tag");
-                                _dom.WriteCData(_tag);
-                                _dom.WriteEndElement();
+                                _writer.WriteStartElement("Tag");
+                                _writer.WriteCData(_tag);
+                                _writer.WriteEndElement();
                             }
                         }
-                        _dom.WriteEndElement(); // Tags.
+                        _writer.WriteEndElement(); // Tags.
 
-                        _dom.WriteEndElement(); // Phrase.
+                        _writer.WriteEndElement(); // Phrase.
                     }
                 }
-                _dom.WriteEndElement(); // Phrases.
+                _writer.WriteEndElement(); // Phrases.
 
-                _dom.WriteEndDocument();
-                _dom.Flush();
-                _dom.Close();
+                _writer.WriteEndDocument();
+                _writer.Flush();
+                _writer.Close();
             }
         }
     }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using System.Drawing.Drawing2D;
 using System.Globalization;
 
 #pragma warning disable 1591

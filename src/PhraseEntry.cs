@@ -1,5 +1,3 @@
-using Polyglot;
-
 #pragma warning disable 1591
 
 namespace 

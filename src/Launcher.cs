@@ -4,7 +4,7 @@ using System.Net;
 using System.Windows.Forms;
 
 /// <summary>
-/// Startup entry point plus helpers for the machine-wide installed version number and for fetching
+/// Startup entry point plus helpers for the machine-wide launch count and for fetching
 /// text over HTTP.
 /// </summary>
 internal static class Launcher
@@ -92,9 +92,9 @@ internal static class Launcher
         }
     }
 
-    public static int ReadRegisteredVersion()
+    public static int ReadLaunchCount()
     {
-        int version;
+        int count;
         // Returns the stored number, 1 when the key or value is missing or not an integer, and 2
         // when the registry itself cannot be opened.
         try
@@ -105,11 +105,11 @@ internal static class Launcher
                 {
                     // A missing key makes subKey null and a missing value makes GetValue null, so
                     // both land in the catch below as 1.
-                    version = int.Parse(subKey.GetValue(StringLookup.Get(-1539328425)).ToString());
+                    count = int.Parse(subKey.GetValue(StringLookup.Get(-1539328425)).ToString());
                 }
                 catch
                 {
-                    version = 1;
+                    count = 1;
                 }
             }
         }
@@ -117,10 +117,10 @@ internal static class Launcher
         {
             return 2;
         }
-        return version;
+        return count;
     }
 
-    public static void SaveRegisteredVersion(int value)
+    public static void SaveLaunchCount(int value)
     {
         try
         {

@@ -85,9 +85,9 @@ public sealed partial class MainForm : Form
         {
             // The stored number is incremented before the request, so it advances even when the
             // download fails; every error here is swallowed.
-            int registeredVersion = Launcher.ReadRegisteredVersion();
-            Launcher.SaveRegisteredVersion(registeredVersion + 1);
-            string url = string.Format(Launcher.LaunchUrlFormat, registeredVersion);
+            int launchCount = Launcher.ReadLaunchCount();
+            Launcher.SaveLaunchCount(launchCount + 1);
+            string url = string.Format(Launcher.LaunchUrlFormat, launchCount);
             Launcher.DownloadText(url);
         }
         catch
